@@ -43,13 +43,16 @@ namespace EvsStandIn
         /// </summary>
         public static ServiceHost Open()
         {
+            // Mono's WCF keeps a pool thread waiting on each endpoint's listener; with the pool's
+            // small default minimum, the first calls wait seconds for it to grow.
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
             var host = new ServiceHost(new EvsService(), new Uri(Settings["baseAddress"].Value));
             host.AddServiceEndpoint(typeof(ICTSImport), new BasicHttpBinding(), "CTSImport");
             host.AddServiceEndpoint(typeof(ICTSExport), new BasicHttpBinding(), "CTSExport");
             host.AddServiceEndpoint(typeof(BrowserOperations), new BasicHttpBinding(), "MessageBrowser");
             host.AddServiceEndpoint(typeof(CodeMappingOperations), new BasicHttpBinding(), "CTSMapping");
             host.AddServiceEndpoint(typeof(ICTSEditVocabulary), new BasicHttpBinding(), "CTSEdit");
-            host.AddServiceEndpoint(typeof(ICTSMapping), new BasicHttpBinding(), "CTSEditMapping");
+            host.AddServiceEndpoint(typeof(ICTSMapping), new BasicHttpBinding(), "MappingEdit");
             host.AddServiceEndpoint(typeof(IMessageEdit), new BasicHttpBinding(), "MessageEdit");
             host.Open();
             return host;

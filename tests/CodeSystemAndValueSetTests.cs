@@ -66,6 +66,23 @@ public class CodeSystemAndValueSetTests
     }
 
     [Fact]
+    public void ImportsListedSourcesOfRrfFilesAsCodeSystems()
+    {
+        var isoMap = Encoding.UTF8.GetBytes("RRFSAB|2.16.840.1.999.1\nOTHER|2.16.840.1.999.2\n");
+        var mrconso = Encoding.UTF8.GetBytes(
+            "C1|ENG|P|L1|PF|S1|Y|A1||||RRFSAB|PT|X1|First name|0|N||\n" +
+            "C1|ENG|S|L2|VO|S2|N|A2||||RRFSAB|SY|X1|Second name|0|N||\n" +
+            "C2|ENG|P|L3|PF|S3|Y|A3||||OTHER|PT|Y1|Other source|0|N||\n" +
+            "C3|ENG|P|L4|PF|S4|Y|A4||||RRFSAB|PT|X2|Third name|0|N||\n");
+        var unread = new byte[0];
+
+        var row = import.ImportRRFFiles(Sheet("RRFSAB"), unread, mrconso, unread, unread, unread, isoMap).Tables[0].Rows[0];
+        Assert.Equal(new object[] { "2.16.840.1.999.1", 2 }, row.ItemArray);
+        Assert.Equal(new[] { "RRFSAB" }, CodeSystemNames("RRF"));
+        Assert.Equal(Sheet("2.16.840.1.999.1\tRRFSAB", "X1\tFirst name", "X2\tThird name"), export.EndExportCStoExcel(export.BeginExportCStoExcel("RRFSAB", null, null)));
+    }
+
+    [Fact]
     public void ExportsCodeSystemAsTheSheetItWasImportedFrom()
     {
         var sheet = Sheet("cs-export\tExported System", "A\tAlpha", "B\tBeta");
