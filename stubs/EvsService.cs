@@ -47,6 +47,8 @@ namespace EvsStandIn
             // small default minimum, the first calls wait seconds for it to grow.
             System.Threading.ThreadPool.SetMinThreads(32, 32);
             var host = new ServiceHost(new EvsService(), new Uri(Settings["baseAddress"].Value));
+            // Each endpoint has a binding of its own and an address that starts no other: under Mono,
+            // endpoints that share either lose each other's requests.
             host.AddServiceEndpoint(typeof(ICTSImport), new BasicHttpBinding(), "CTSImport");
             host.AddServiceEndpoint(typeof(ICTSExport), new BasicHttpBinding(), "CTSExport");
             host.AddServiceEndpoint(typeof(BrowserOperations), new BasicHttpBinding(), "MessageBrowser");
