@@ -107,6 +107,25 @@ namespace EvsStandIn
             return result;
         }
 
+        static DataSet Import(List<Entry> list, string sheet, int headFields, int nameIndex)
+        {
+            var entry = Read(sheet, headFields);
+            Store(list, entry, nameIndex);
+            return Imported(new[] { entry });
+        }
+
+        /// <summary>
+        /// The obsolete imports: stores the entry only when field keyIndex of its first row is listed.
+        /// </summary>
+        static bool ImportIfListed(List<Entry> list, byte[] sheet, int keyIndex, List<string> listed)
+        {
+            var entry = Read(Text(sheet), 2);
+            if (!listed.Contains(entry.Head[keyIndex]))
+                return false;
+            Store(list, entry, 1);
+            return true;
+        }
+
         static Entry Find(List<Entry> list, string key, int keyIndex, string kind)
         {
             return list.FirstOrDefault(e => e.Head[keyIndex] == key)
@@ -135,41 +154,27 @@ namespace EvsStandIn
 
         public DataSet ImportCSfromXSLSimple(byte[] buffer)
         {
-            var entry = Read(Text(buffer), 2);
-            Store(codeSystems, entry, 1);
-            return Imported(new[] { entry });
+            return Import(codeSystems, Text(buffer), 2, 1);
         }
 
         public bool ImportCSfromXSL(byte[] xslCSFile, List<string> codingSchemeNames)
         {
-            var entry = Read(Text(xslCSFile), 2);
-            if (!codingSchemeNames.Contains(entry.Head[1]))
-                return false;
-            Store(codeSystems, entry, 1);
-            return true;
+            return ImportIfListed(codeSystems, xslCSFile, 1, codingSchemeNames);
         }
 
         public DataSet ImportVSfromXLSSimple(byte[] buffer)
         {
-            var entry = Read(Text(buffer), 2);
-            Store(valueSets, entry, 1);
-            return Imported(new[] { entry });
+            return Import(valueSets, Text(buffer), 2, 1);
         }
 
         public bool ImportVSfromXSL(byte[] buffer, List<string> vsIDsList)
         {
-            var entry = Read(Text(buffer), 2);
-            if (!vsIDsList.Contains(entry.Head[0]))
-                return false;
-            Store(valueSets, entry, 1);
-            return true;
+            return ImportIfListed(valueSets, buffer, 0, vsIDsList);
         }
 
         public DataSet ImportCodeMappingSimple(Stream inMapping)
         {
-            var entry = Read(new StreamReader(inMapping).ReadToEnd(), 3);
-            Store(maps, entry, 0);
-            return Imported(new[] { entry });
+            return Import(maps, new StreamReader(inMapping).ReadToEnd(), 3, 0);
         }
 
         /// <summary>
