@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
-using System.Security.Principal;
-using MinoTia.Tracing;
 using MinoTia.EVS.CTSEdit;
 using MinoTia.EVS.CTSVAPI;
 

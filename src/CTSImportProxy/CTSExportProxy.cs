@@ -1,13 +1,7 @@
 using System;
-using System.Linq;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
 using System.Reflection;
 using MinoTia.Tracing;
-using MinoTia.EVS.CTSEdit;
-using MinoTia.EVS.CTSVAPI;
-using System.Security.Principal;
-using MinoTia.HL7.ITS;
 namespace CTSImportProxy
 {    
     /// <summary>

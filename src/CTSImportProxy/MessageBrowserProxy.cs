@@ -1,7 +1,6 @@
 using MinoTia.EVS.CTSMAPI;
 using System;
 using System.Reflection;
-using System.Security.Principal;
 using MinoTia.HL7.ITS;
 using System.ServiceModel;
 using MinoTia.Tracing;
