@@ -14,11 +14,11 @@ namespace CTSImportProxy
     {
 
         /// <summary>
-        /// Is method is responsible for calling domain export service. This gives an asynchronous call for 
-        /// exporting domain from database to ExcelSheet.
+        /// This method is responsible for calling domain export service. This gives an asynchronous call for 
+        /// exporting domain from database to an Excel sheet.
         /// </summary>
         /// <param name="codingSchemeName">It represents the name of the code System</param>
-        /// <param name="callback">An object that  delegates which refers to a method that is called when the asynchronous operation is complete.</param>
+        /// <param name="callback">A delegate that refers to the method that is called when the asynchronous operation is complete.</param>
         public IAsyncResult BeginExportCStoExcel(string codingSchemeName, AsyncCallback callback, object asyncState)
         {
             // The start time is taken before the entry trace so the same value is logged on entry
@@ -42,7 +42,7 @@ namespace CTSImportProxy
         /// This method is used to end the asynchronous call
         /// </summary>
         /// <param name="result">An IAsyncResult that stores state information and any user defined data for this asynchronous operation</param>
-        /// <returns>Returns a byte array which represents an ExcelSheetbook</returns>
+        /// <returns>Returns a byte array which represents an Excel workbook</returns>
         public byte[] EndExportCStoExcel(IAsyncResult result)
         {
             DateTime t = DateTime.UtcNow;
@@ -62,11 +62,11 @@ namespace CTSImportProxy
         }
 
         /// <summary>
-        /// Is method is responsible for calling VAPI web service. This gives an asynchronous call for 
-        /// exporting VSD from database to ExcelSheet.
+        /// This method is responsible for calling VAPI web service. This gives an asynchronous call for 
+        /// exporting VSD from database to an Excel sheet.
         /// </summary>
         /// <param name="valueSetName">It represents the name of the value set</param>
-        /// <param name="callback">An object that  delegates which refers to a method that is called when the asynchronous operation is complete.</param>
+        /// <param name="callback">A delegate that refers to the method that is called when the asynchronous operation is complete.</param>
         public IAsyncResult BeginExportVStoExcel(string valueSetName, AsyncCallback callback, object asyncState)
         {
             DateTime t = DateTime.UtcNow;
@@ -88,7 +88,7 @@ namespace CTSImportProxy
         /// This method is used to end the asynchronous call
         /// </summary>
         /// <param name="result">An IAsyncResult that stores state information and any user defined data for this asynchronous operation</param>
-        /// <returns>Returns a byte array which represents an ExcelSheetbook</returns>
+        /// <returns>Returns a byte array which represents an Excel workbook</returns>
         public byte[] EndExportVStoExcel(IAsyncResult result)
         {
             DateTime t = DateTime.UtcNow;
@@ -129,7 +129,7 @@ namespace CTSImportProxy
         /// This method is used to end the asynchronous call
         /// </summary>
         /// <param name="result">An IAsyncResult that stores state information and any user defined data for this asynchronous operation</param>
-        /// <returns>Returns a byte array which represents an ExcelSheetbook</returns>
+        /// <returns>Returns a byte array which represents an Excel workbook</returns>
         public byte[] EndExportCMtoExcel(IAsyncResult result)
         {
             DateTime t = DateTime.UtcNow;
